@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Date : MonoBehaviour
+{
+	public void Start()
+	{
+		string day = DateTime.Now.Day.ToString();
+		string month = DateTime.Now.Month.ToString();
+		string year = DateTime.Now.Year.ToString();
+		Debug.Log("Last Play " + PlayerPrefs.GetString("LastPlayed"));
+		if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + month) + day + year)
+		{
+			Debug.Log("You Played Today.");
+		}
+		else
+		{
+			PlayerPrefs.SetString("LastPlayed", (string.Empty + month) + day + year);
+			Debug.Log("You Have Not Played Today.");
+			PlayerPrefs.SetInt("FreeAds", 5);
+		}
+	}
+
+	public void Update()
+	{
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Collections; using System.Collections.Generic; using UnityEngine;
+[Serializable]
+public class OniBullet : MonoBehaviour
+{
+    [NonSerialized]
+    public static int Dir;
+    [NonSerialized]
+    public static int Dam;
+    private CastleGen Castles;
+
+    public new virtual void Start()
+    {
+        StartCoroutine("Die");
+    }
+
+    public new virtual void FixedUpdate()
+    {
+        GetComponent<Rigidbody>().position = GetComponent<Rigidbody>().position + Vector3.left * 10 * Time.deltaTime;
+        tag = "Oni";
+        if (!(transform.position.x > 140))
+            if (transform.position.x >= -140)
+            {
+                return;
+            }
+
+        Destroy(gameObject, 0);
+    }
+
+    public virtual IEnumerator Die()
+    {
+        yield return new WaitForSeconds(0.5F);
+        Destroy(gameObject, 0);
+    }
+
+    public new virtual void OnCollisionEnter(Collision Col)
+    {
+        if (Col.gameObject.name == "BlueCastle") Castles.AttackBlueCastle(Dam);
+        if (Col.gameObject.name == "StoneWall")
+        {
+            Stonewall Stone = (Stonewall)(GameObject.Find("StoneWall").GetComponent(typeof(Stonewall)));
+            Stonewall.Health -= Dam;
+            Destroy(gameObject, 0);
+        }
+    }
+
+    public new virtual void Main()
+    {
+        Castles = (CastleGen)(GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen)));
+    }
+}
