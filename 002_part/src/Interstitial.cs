@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using UnityEngine;
+using Ads;
 using UnityEngine.SceneManagement;
 
 [Serializable]
@@ -19,5 +21,12 @@ public class Interstitial : MonoBehaviour
 
 	public virtual void Update()
 	{
+	}
+
+	public virtual IEnumerator ShowAd()
+	{
+		while (!AdService.IsReady())
+			yield return null;
+		ShowAds.Show(Variables.InsCount);
 	}
 }
