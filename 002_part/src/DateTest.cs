@@ -57,6 +57,7 @@ public class DateTest : MonoBehaviour
 			PlayerPrefs.SetInt("Streak", PlayerPrefs.GetInt("Streak"));
 			Variables.Pause = false;
 			Destroy(gameObject, 0);
+			enabled = false;
 		}
 		else if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + ymonth) + yday + yyear && PlayerPrefs.GetInt("Bonus") == 1)
 		{
