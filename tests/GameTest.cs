@@ -21,7 +21,7 @@ public abstract class GameTest : IDisposable
 	static readonly Type[] StaticState =
 	{
 		typeof(Variables), typeof(CastleGen), typeof(PauseMenu), typeof(Tutorial), typeof(Upgrades), typeof(Stonewall),
-		typeof(NinBullet), typeof(OniBullet), typeof(DragonFire), typeof(Ninja), typeof(Oni), typeof(NinjaGen),
+		typeof(UpgradesBut), typeof(NinBullet), typeof(OniBullet), typeof(DragonFire), typeof(Ninja), typeof(Oni), typeof(NinjaGen),
 	};
 
 	protected GameTest()
