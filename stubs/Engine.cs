@@ -360,7 +360,8 @@ namespace UnityEngine
 
 		static void Physics()
 		{
-			var colliders = Live().Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<Collider>().ToList();
+			var colliders = Live().Where(o => o.activeInHierarchy && o.components.OfType<MonoBehaviour>().All(b => b.startDone || !b.enabled))
+				.SelectMany(o => o.components).OfType<Collider>().ToList();
 			foreach (var body in colliders.Select(c => c.GetComponent<Rigidbody>()).Where(r => r != null && !r.isKinematic).Distinct())
 				body.position += body.velocity * Time.deltaTime;
 			for (int i = 0; i < colliders.Count; i++)

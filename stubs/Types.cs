@@ -323,16 +323,22 @@ namespace UnityEngine
 		public bool IsPlaying(string name) => Played.LastOrDefault() == name;
 	}
 
-	/// <summary>Plays the frames (sprite names) that the host gives each state, one every frameSeconds, on its object's SpriteRenderer.</summary>
+	/// <summary>Plays the frames (sprite names) that the host gives each state, one every frameSeconds, on its
+	/// object's SpriteRenderer; the first state given is the entry state, played until the scripts play another.</summary>
 	public class Animator : Behaviour
 	{
 		public Dictionary<string, string[]> states = new Dictionary<string, string[]>();
+		public string entry;
 		public float frameSeconds = 0.1f;
 		string current;
 		int frame;
 		float elapsed;
 
-		public void SetFrames(string state, params string[] sprites) => states[state] = sprites;
+		public void SetFrames(string state, params string[] sprites)
+		{
+			states[state] = sprites;
+			entry ??= state;
+		}
 		public string State => current;
 
 		public void Play(string stateName)
@@ -346,7 +352,11 @@ namespace UnityEngine
 
 		internal void Advance(float dt)
 		{
-			if (current == null) return;
+			if (current == null)
+			{
+				if (entry != null) Play(entry);
+				return;
+			}
 			elapsed += dt;
 			while (elapsed >= frameSeconds - 1e-6f)
 			{
