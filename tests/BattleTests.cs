@@ -247,6 +247,8 @@ public class BattleTests : GameTest
 		var hero = BattleScene.NinjaPrefab();
 		var sword = SummonButton(1, 0, 10, hero);
 		var locked = SummonButton(2, 5, 10, hero);
+		PlayerPrefs.SetInt("Slot8", 1);
+		SummonButton(8, 10, 10, hero);
 		Variables.Coins = 25;
 		Engine.Step();
 		Assert.Equal("Grey1", locked.Tex.sprite.name);
@@ -268,6 +270,10 @@ public class BattleTests : GameTest
 		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Ninja").Length);
 		Engine.Step();
 		Assert.Equal("Grey1", sword.Tex.sprite.name);
+		Variables.Coins = 20;
+		Click(10, 20);
+		Assert.Equal(1, PlayerPrefs.GetInt("Clawman"));
+		Assert.NotNull(GameObject.Find("HandClaw"));
 	}
 
 	[Fact]
@@ -301,5 +307,152 @@ public class BattleTests : GameTest
 		Input.SetButton("Fire1", false);
 		Assert.False(Variables.Debugger);
 		Assert.Equal("Auto Mode Off", Message());
+	}
+
+	[Fact]
+	public void OniGenSendsTheOniOfItsSlotsForTheLevelWithShrinkingSpacing()
+	{
+		Saved(3);
+		new GameObject("CastleGenerator");
+		var gen = new GameObject("OniGenerator").AddComponent<OniGen>();
+		gen.OniG = BattleScene.OniPrefab();
+		CastleGen.PinkHealth = CastleGen.BlueHealth = 100;
+		Variables.Intro = true;
+		Engine.Run(1);
+		Assert.Equal(3, PlayerPrefs.GetInt("OniUnit1Level"));
+		Assert.Equal(1, PlayerPrefs.GetInt("OniUnit2Level"));
+		Variables.Intro = false;
+		Engine.Run(6.9f);
+		Assert.Null(GameObject.Find("Oni1"));
+		Engine.Run(0.2f);
+		var first = GameObject.Find("Oni1");
+		Assert.Equal(1, first.GetComponent<Oni>().Num);
+		Engine.Run(6.8f);
+		Assert.Null(GameObject.Find("Oni2"));
+		Engine.Run(0.2f);
+		Assert.Equal(2, GameObject.Find("Oni2").GetComponent<Oni>().Num);
+		Engine.Run(6.6f);
+		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Oni").Length);
+		Engine.Run(0.2f);
+		Assert.Equal(3, GameObject.FindGameObjectsWithTag("Oni").Length);
+	}
+
+	static int SeedFor(System.Func<int, bool> roll)
+	{
+		for (int seed = 0; ; seed++)
+		{
+			Random.InitState(seed);
+			if (roll(Random.Range(0, 100))) return seed;
+		}
+	}
+
+	static GameObject DropCoin(GameObject prefab, int seed)
+	{
+		Random.InitState(seed);
+		var coin = (GameObject)Object.Instantiate(prefab, new Vector3(0, 6, -3), Quaternion.Euler(90, 0, 0));
+		Engine.Step();
+		return coin;
+	}
+
+	[Fact]
+	public void ACoinClickedFliesToTheBoxAndPaysByCoinsLevelWithBonusAndDiamondKinds()
+	{
+		Saved(2);
+		PlayerPrefs.SetInt("CoinsLevel", 2);
+		new GameObject("CastleGenerator");
+		Make("BTopLeft").AddComponent<CoinGen>();
+		Make("LeftBox", -40, 20);
+		var counter = Make("Counter").AddComponent<CoinCounter>();
+		counter.CoinText = Text("Coins");
+		counter.DiamText = Text("Diamonds");
+		var prefab = BattleScene.CoinPrefab();
+		DropCoin(prefab, SeedFor(r => r < 90));
+		Click(0, -3);
+		Engine.Run(2);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Coin"));
+		Assert.Equal(14, Variables.Coins);
+		Assert.Equal(1, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal("14", counter.CoinText.text);
+
+		DropCoin(prefab, SeedFor(r => r > 89 && r < 99));
+		Click(0, -3);
+		Engine.Run(2);
+		Assert.Equal(44, Variables.Coins);
+
+		DropCoin(prefab, SeedFor(r => r == 99));
+		Click(0, -3);
+		Engine.Run(2);
+		Assert.Equal(44, Variables.Coins);
+		Assert.Equal(1, PlayerPrefs.GetInt("Diamonds"));
+		Assert.Equal("1", counter.DiamText.text);
+		Assert.Contains("OneCarat", GameServices.Steps.Keys);
+	}
+
+	[Fact]
+	public void AnUnclickedCoinExpiresAndCoinGenPaysByMinerLevelOnlyDuringPlay()
+	{
+		Saved(2);
+		PlayerPrefs.SetInt("MinerLevel", 3);
+		new GameObject("CastleGenerator");
+		Make("BTopLeft").AddComponent<CoinGen>();
+		Make("LeftBox", -40, 20);
+		DropCoin(BattleScene.CoinPrefab(), SeedFor(r => r < 90));
+		Engine.Run(11.8f);
+		Assert.Single(GameObject.FindGameObjectsWithTag("Coin"));
+		Engine.Run(0.2f);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Coin"));
+		Assert.Equal(0, Variables.Coins);
+
+		CastleGen.PinkHealth = CastleGen.BlueHealth = 100;
+		Engine.Run(1);
+		Assert.Equal(7.5f, Variables.Coins, 2);
+		Variables.Intro = true;
+		Engine.Run(1);
+		Assert.Equal(7.5f, Variables.Coins, 2);
+	}
+
+	static GameObject DamagePrefab()
+	{
+		var go = new GameObject("Damage");
+		go.AddComponent<Rigidbody>();
+		var damage = go.AddComponent<Damage>();
+		damage.type = "Ninja";
+		GameObject Digit(string name)
+		{
+			var digit = new GameObject(name);
+			digit.AddComponent<SpriteRenderer>();
+			digit.transform.parent = go.transform;
+			return digit;
+		}
+		(damage.ones, damage.tens, damage.huns, damage.plus) = (Digit("Ones"), Digit("Tens"), Digit("Huns"), Digit("Plus"));
+		damage.nums = Enumerable.Range(0, 10).Select(i => new Sprite("Digit" + i)).ToArray();
+		return Engine.Prefab(go);
+	}
+
+	[Fact]
+	public void TheMinerDropsADamagePopUpOnEachMiningFrameShowingItsValue()
+	{
+		Saved(2);
+		PlayerPrefs.SetInt("MinerLevel", 20);
+		new GameObject("CastleGenerator");
+		var miner = Make("Miner", -40, 0).AddComponent<Miner>();
+		miner.Tex = miner.gameObject.AddComponent<SpriteRenderer>();
+		miner.Tex.sprite = new Sprite("Miner1s");
+		var animator = miner.gameObject.AddComponent<Animator>();
+		animator.SetFrames("Mining", "Miner1s", "Miner2s", "Miner3s", "Miner4s");
+		miner.Damag = DamagePrefab();
+		CastleGen.PinkHealth = CastleGen.BlueHealth = 100;
+		Engine.Run(0.2f);
+		var popups = GameObject.FindObjectsOfType(typeof(Damage));
+		var popup = Assert.Single(popups) as Damage;
+		Assert.Equal(60, popup.Value);
+		Assert.Equal("Digit0", popup.ones.GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("Digit6", popup.tens.GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal(0, popup.huns.GetComponent<SpriteRenderer>().color.a);
+		Assert.True(popup.transform.position.y > 2);
+		Engine.Run(0.4f);
+		Assert.Equal(2, GameObject.FindObjectsOfType(typeof(Damage)).Length);
+		Engine.Run(0.7f);
+		Assert.True(popup == null);
 	}
 }

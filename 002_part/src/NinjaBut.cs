@@ -485,7 +485,7 @@ public class NinjaBut : MonoBehaviour {
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
 	   		bounced = false;
-	   		PlayerPrefs.SetInt("Handman", (PlayerPrefs.GetInt("Handman") + 1));
+	   		PlayerPrefs.SetInt("Clawman", (PlayerPrefs.GetInt("Clawman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
 			GameObject Ninja;
 			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
@@ -674,7 +674,7 @@ public class NinjaBut : MonoBehaviour {
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
 	   		bounced = false;
-	   		PlayerPrefs.SetInt("Handman", (PlayerPrefs.GetInt("Handman") + 1));
+	   		PlayerPrefs.SetInt("Clawman", (PlayerPrefs.GetInt("Clawman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
 			GameObject Ninja;
 			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
