@@ -13,8 +13,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
 
 	public void Start()
 	{
-		if (StoreController == null)
-			Store.Initialize(this, Diamonds10, Diamonds30, Diamonds125, Diamonds300);
+		Store.Initialize(this, Diamonds10, Diamonds30, Diamonds125, Diamonds300);
 	}
 
 	public void BuyItem(string productId)
