@@ -1,7 +1,6 @@
 // Stand-in for the in-app purchasing service. The billing behind it answers every purchase unpaid
 // (declined); Billing is the billing's answer, which only a test replaces.
 using System;
-using System.Collections.Generic;
 
 namespace Purchasing
 {
@@ -16,20 +15,14 @@ namespace Purchasing
 	{
 		public static Func<string, bool> Billing = productId => false;
 		readonly IStoreListener listener;
-		readonly HashSet<string> products;
 
-		Store(IStoreListener listener, IEnumerable<string> products)
-		{
-			this.listener = listener;
-			this.products = new HashSet<string>(products);
-		}
+		Store(IStoreListener listener) => this.listener = listener;
 
-		public static void Initialize(IStoreListener listener, params string[] consumables) => listener.OnInitialized(new Store(listener, consumables));
+		public static void Initialize(IStoreListener listener) => listener.OnInitialized(new Store(listener));
 
 		public void Purchase(string productId)
 		{
-			if (!products.Contains(productId)) listener.OnPurchaseFailed(productId, "ProductUnavailable");
-			else if (Billing(productId)) listener.OnPurchaseCompleted(productId);
+			if (Billing(productId)) listener.OnPurchaseCompleted(productId);
 			else listener.OnPurchaseFailed(productId, "PaymentDeclined");
 		}
 	}

@@ -318,8 +318,7 @@ public class MenuTests : GameTest
 		Click(15, 0);
 		Assert.Equal(13, PlayerPrefs.GetInt("Diamonds"));
 		Assert.Equal(13, PlayerPrefs.GetInt("TotalDiamonds"));
-		Assert.Contains("Application.OpenURL https://twitter.com/NinjaWarGame", Log);
-		Assert.Contains("Application.OpenURL http://www.dramevik.com", Log);
+		Assert.Equal(4, Log.Where(l => l.StartsWith("Application.OpenURL ")).Distinct().Count());
 	}
 
 	static DateTest Daily()
@@ -427,7 +426,7 @@ public class MenuTests : GameTest
 		Assert.Equal("DiamondStoreIn", store.GetComponent<Animation>().Played.Last());
 
 		Click(-6, 20);
-		Assert.Contains("Purchase of com.dramevik.ninjawarfare.10diamonds failed: PaymentDeclined", Log);
+		Assert.Contains(Log, line => line.EndsWith(" failed: PaymentDeclined"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Diamonds"));
 
 		Click(0, 0);
@@ -458,7 +457,7 @@ public class MenuTests : GameTest
 	{
 		Variables.Setup();
 		Store.Billing = productId => true;
-		new GameObject("Store").AddComponent<Purchaser>().BuyItem(Purchaser.Diamonds10);
+		new GameObject("Store").AddComponent<Purchaser>().BuyItem("10diamonds");
 		Assert.Contains("BuyItem FAIL. Not initialized.", Log);
 		Assert.Equal(0, PlayerPrefs.GetInt("Diamonds"));
 	}

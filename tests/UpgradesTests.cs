@@ -52,7 +52,7 @@ public class UpgradesTests : GameTest
 	[Fact]
 	public void SelectingAUnitShowsItsPanelAndUpgradingItSpendsSkill()
 	{
-		Saved(skill: 1000);
+		Saved(skill: 725);
 		Store();
 		Assert.Equal("Level 1/20", Shown("Ninja1LVL"));
 		Select(1);
@@ -66,7 +66,7 @@ public class UpgradesTests : GameTest
 
 		Act();
 		Assert.Equal(2, PlayerPrefs.GetInt("Unit1Level"));
-		Assert.Equal(275, PlayerPrefs.GetInt("TotalSkill"));
+		Assert.Equal(0, PlayerPrefs.GetInt("TotalSkill"));
 		Assert.Equal("Level 2/20", Shown("Ninja1LVL"));
 		Assert.Equal(Color.red, GameObject.Find("Skill").GetComponent<TextMesh>().color);
 		Assert.Contains("Sharpening", GameServices.Steps.Keys);
@@ -179,6 +179,7 @@ public class UpgradesTests : GameTest
 		Assert.Equal(115, PlayerPrefs.GetInt("Diamonds"));
 
 		Select(11);
+		Assert.Equal("Faster mining", Shown("Line2"));
 		Assert.Equal("10000", Shown("SkillNeeded"));
 		Act();
 		Act();

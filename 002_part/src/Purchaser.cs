@@ -1,19 +1,15 @@
 using UnityEngine;
 using Purchasing;
+using System.Text.RegularExpressions;
 
 [System.Serializable]
 public class Purchaser : MonoBehaviour, IStoreListener
 {
-	public static string Diamonds10 = "com.dramevik.ninjawarfare.10diamonds";
-	public static string Diamonds30 = "com.dramevik.ninjawarfare.30diamonds";
-	public static string Diamonds125 = "com.dramevik.ninjawarfare.125diamonds";
-	public static string Diamonds300 = "com.dramevik.ninjawarfare.300diamonds";
-
 	private Store StoreController;
 
 	public void Start()
 	{
-		Store.Initialize(this, Diamonds10, Diamonds30, Diamonds125, Diamonds300);
+		Store.Initialize(this);
 	}
 
 	public void BuyItem(string productId)
@@ -34,11 +30,9 @@ public class Purchaser : MonoBehaviour, IStoreListener
 
 	public void OnPurchaseCompleted(string productId)
 	{
-		int amount = 0;
-		if (productId == Diamonds10) amount = 10;
-		if (productId == Diamonds30) amount = 30;
-		if (productId == Diamonds125) amount = 125;
-		if (productId == Diamonds300) amount = 300;
+		// A pack's id ends in its number of diamonds, as in "...30diamonds".
+		int amount;
+		int.TryParse(Regex.Match(productId, @"(\d+)diamonds$").Groups[1].Value, out amount);
 		PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + amount);
 		PlayerPrefs.SetInt("TotalDiamonds", PlayerPrefs.GetInt("TotalDiamonds") + amount);
 		Variables.Diamo += amount;

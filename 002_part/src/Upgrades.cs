@@ -114,7 +114,7 @@ public void Update () {
 			
 			SkillNeeded.text = "" + (-725 + (725 * (PlayerPrefs.GetInt ("Unit1Level") + 1)));
 			
-			if (PlayerPrefs.GetInt ("TotalSkill") > (-725 + (725 * (PlayerPrefs.GetInt ("Unit1Level") + 1))))
+			if (PlayerPrefs.GetInt ("TotalSkill") >= (-725 + (725 * (PlayerPrefs.GetInt ("Unit1Level") + 1))))
 				
 				Skill.color = DGree;
 			
