@@ -15,14 +15,6 @@ public class BattleControlsTests : GameTest
 		return arrow;
 	}
 
-	static void Hold(float x, float z, float seconds)
-	{
-		Input.mousePosition = new Vector3(x, z, 0);
-		Input.SetButton("Fire1", true);
-		Engine.Run(seconds);
-		Input.SetButton("Fire1", false);
-	}
-
 	[Fact]
 	public void HoldingTheMoveButtonsScrollsTheViewWithinItsBoundsAndTheHintShowsUntilTheFirstPress()
 	{
@@ -162,18 +154,17 @@ public class BattleControlsTests : GameTest
 	[Fact]
 	public void MysteryShowsItsSpriteOnlyOnLevelTwentyNine()
 	{
-		PlayerPrefs.SetInt("Level", 28);
-		var hidden = Make("Mystery").AddComponent<SpriteRenderer>();
-		hidden.enabled = false;
-		hidden.gameObject.AddComponent<Mystery>();
-		Engine.Step();
-		Assert.False(hidden.enabled);
-		PlayerPrefs.SetInt("Level", 29);
-		var shown = Make("Mystery").AddComponent<SpriteRenderer>();
-		shown.enabled = false;
-		shown.gameObject.AddComponent<Mystery>();
-		Engine.Step();
-		Assert.True(shown.enabled);
+		SpriteRenderer OnLevel(int level)
+		{
+			PlayerPrefs.SetInt("Level", level);
+			var sprite = Make("Mystery").AddComponent<SpriteRenderer>();
+			sprite.enabled = false;
+			sprite.gameObject.AddComponent<Mystery>();
+			Engine.Step();
+			return sprite;
+		}
+		Assert.False(OnLevel(28).enabled);
+		Assert.True(OnLevel(29).enabled);
 	}
 
 	[Fact]

@@ -112,8 +112,7 @@ public static class BattleScene
 	/// "Ninja" and the pink castle is the oni's, as the scene tags them.</summary>
 	public static CastleGen Build()
 	{
-		Engine.Reset("GameLevel");
-		Random.InitState(7);
+		GameTest.Begin("GameLevel");
 		Castle("BlueCastle", "Ninja", -55);
 		Castle("PinkCastle", "Oni", 60);
 		new GameObject("GUI");

@@ -287,10 +287,7 @@ public class BattleTests : GameTest
 		var sword = SummonButton(1, 0, 10, BattleScene.NinjaPrefab());
 		CastleGen.PinkHealth = 100;
 		Engine.Step();
-		Input.mousePosition = new Vector3(0, 20, 0);
-		Input.SetButton("Fire1", true);
-		Engine.Run(5.3f);
-		Input.SetButton("Fire1", false);
+		Hold(0, 20, 5.3f);
 		Assert.True(Variables.Debugger);
 		Assert.Equal("Auto Mode On", Message());
 
@@ -302,9 +299,7 @@ public class BattleTests : GameTest
 		Assert.Equal(front.transform.position.x, GameObject.Find("GUI").transform.position.x, 3);
 		Assert.InRange(front.transform.position.x, -32, 32);
 
-		Input.SetButton("Fire1", true);
-		Engine.Run(5.3f);
-		Input.SetButton("Fire1", false);
+		Hold(0, 20, 5.3f);
 		Assert.False(Variables.Debugger);
 		Assert.Equal("Auto Mode Off", Message());
 	}

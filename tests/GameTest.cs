@@ -48,7 +48,7 @@ public abstract class GameTest : IDisposable
 	void OnLog(string message, string stackTrace, LogType type) => Log.Add(message);
 
 	/// <summary>Starts a scene: a clean engine whose active scene has the given name (PlayerPrefs stay).</summary>
-	protected static void Begin(string scene)
+	protected internal static void Begin(string scene)
 	{
 		Engine.Reset(scene);
 		UnityEngine.Random.InitState(7);
@@ -77,6 +77,15 @@ public abstract class GameTest : IDisposable
 		Input.mousePosition = new Vector3(x, z, 0);
 		Input.SetButton("Fire1", true);
 		Engine.Step();
+		Input.SetButton("Fire1", false);
+	}
+
+	/// <summary>Holds Fire1 over the world point (x, z) for the given seconds, then lets go.</summary>
+	protected static void Hold(float x, float z, float seconds)
+	{
+		Input.mousePosition = new Vector3(x, z, 0);
+		Input.SetButton("Fire1", true);
+		Engine.Run(seconds);
 		Input.SetButton("Fire1", false);
 	}
 
