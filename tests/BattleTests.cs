@@ -330,6 +330,13 @@ public class BattleTests : GameTest
 		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Oni").Length);
 		Engine.Run(0.2f);
 		Assert.Equal(3, GameObject.FindGameObjectsWithTag("Oni").Length);
+
+		Begin("GameLevel");
+		Saved(160);
+		new GameObject("CastleGenerator");
+		new GameObject("OniGenerator").AddComponent<OniGen>();
+		Engine.Step();
+		Assert.Equal(20, PlayerPrefs.GetInt("OniUnit8Level"));
 	}
 
 	static int SeedFor(System.Func<int, bool> roll)

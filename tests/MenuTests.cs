@@ -11,8 +11,8 @@ public class MenuTests : GameTest
 
 	static Animation Animated(string name) => Make(name).AddComponent<Animation>();
 
-	static string Today => DateTime.Now.Month + "" + DateTime.Now.Day + DateTime.Now.Year;
-	static string Yesterday { get { var d = DateTime.Now.AddDays(-1); return d.Month + "" + d.Day + d.Year; } }
+	static string Today => DateTime.Now.Month + DateTime.Now.Day.ToString("00") + DateTime.Now.Year;
+	static string Yesterday { get { var d = DateTime.Now.AddDays(-1); return d.Month + d.Day.ToString("00") + d.Year; } }
 
 	[Fact]
 	public void FirstSceneGoesToTheMenuAndTheLogoFadesOutAndUnpauses()
@@ -192,6 +192,11 @@ public class MenuTests : GameTest
 		Click(0, 0);
 		Engine.Run(0.3f);
 		Assert.False(Variables.ResetOp);
+
+		int played = back.Played.Count;
+		Hold(0, 0, 0.5f);
+		Engine.Run(0.3f);
+		Assert.Equal(new[] { "SocialBoxIn" }, back.Played.Skip(played));
 	}
 
 	[Fact]
@@ -350,7 +355,7 @@ public class MenuTests : GameTest
 		Assert.True(Variables.Pause);
 		Click(0, 0);
 		Assert.False(Variables.Pause);
-		Assert.Equal("4 Diamonds Added", Message());
+		Assert.Equal("3 Diamonds Added", Message());
 		Engine.Step();
 		Assert.Null(GameObject.Find("Daily"));
 	}
@@ -375,7 +380,7 @@ public class MenuTests : GameTest
 		Assert.Equal(0, PlayerPrefs.GetInt("Streak"));
 		Assert.Equal(1, PlayerPrefs.GetInt("FreeAds"));
 		Click(0, 0);
-		Assert.Equal("1 Diamond Added.", Message());
+		Assert.Equal("0 Diamonds Added", Message());
 
 		Begin("Menu");
 		Assert.True(DateTest.TestToday());

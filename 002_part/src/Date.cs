@@ -6,7 +6,7 @@ public class Date : MonoBehaviour
 {
 	public void Start()
 	{
-		string day = DateTime.Now.Day.ToString();
+		string day = DateTime.Now.Day.ToString("00");
 		string month = DateTime.Now.Month.ToString();
 		string year = DateTime.Now.Year.ToString();
 		Debug.Log("Last Play " + PlayerPrefs.GetString("LastPlayed"));

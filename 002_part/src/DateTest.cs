@@ -7,13 +7,13 @@ public class DateTest : MonoBehaviour
 	[NonSerialized]
 	public static DateTime dt = default(DateTime);
 	[NonSerialized]
-	public static string day = DateTime.Now.Day.ToString();
+	public static string day = DateTime.Now.Day.ToString("00");
 	[NonSerialized]
 	public static string month = DateTime.Now.Month.ToString();
 	[NonSerialized]
 	public static string year = DateTime.Now.Year.ToString();
 	[NonSerialized]
-	public static string yday = DateTime.Now.AddDays(-1).Day.ToString();
+	public static string yday = DateTime.Now.AddDays(-1).Day.ToString("00");
 	[NonSerialized]
 	public static string ymonth = DateTime.Now.AddDays(-1).Month.ToString();
 	[NonSerialized]
@@ -27,6 +27,7 @@ public class DateTest : MonoBehaviour
 	public TextMesh Five;
 	private GameObject Box;
 	private TextMesh Mess;
+	private int Added;
 
 	public void Start()
 	{
@@ -45,7 +46,8 @@ public class DateTest : MonoBehaviour
 			if (PlayerPrefs.GetInt("Streak") < 5)
 			{
 				PlayerPrefs.SetInt("FreeAds", PlayerPrefs.GetInt("Streak") + 1);
-				PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + PlayerPrefs.GetInt("Streak"));
+				Added = PlayerPrefs.GetInt("Streak");
+				PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + Added);
 			}
 			else
 			{
@@ -109,10 +111,10 @@ public class DateTest : MonoBehaviour
 		{
 			Variables.Pause = false;
 			Destroy(gameObject, 0);
-			if (PlayerPrefs.GetInt("Streak") == 0)
+			if (Added == 1)
 				ClearScreen("1 Diamond Added.");
 			else
-				ClearScreen((PlayerPrefs.GetInt("Streak") + 1) + " Diamonds Added");
+				ClearScreen(Added + " Diamonds Added");
 		}
 	}
 

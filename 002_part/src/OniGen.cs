@@ -697,7 +697,7 @@ public class OniGen : MonoBehaviour
         }
         if(Level > 159)
         {
-            PlayerPrefs.SetInt("OniUnit8Level", Level - 20);
+            PlayerPrefs.SetInt("OniUnit8Level", Level - 140);
         }
     }
     

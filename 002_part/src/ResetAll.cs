@@ -30,7 +30,7 @@ Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
         RaycastHit hit;
         if(GetComponent<Collider>().Raycast(ray, out hit, 100)){		
 		
-		if (Input.GetButton ("Fire1")) {
+		if (Input.GetButtonDown ("Fire1")) {
 		if(PlayerPrefs.GetInt("Sound") == 1 && !Played){
 			AudioSource.PlayClipAtPoint(Ting, Camera.main.transform.position);
 			Played = true;
