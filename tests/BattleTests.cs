@@ -238,7 +238,7 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
-	public void NinjaButSummonsForItsCostAfterItsCooldownAndShowsGreyWhenLockedOrUnaffordable()
+	public void NinjaButSummonsForItsCostAfterItsCooldownAndShowsTheLockOrGreyWhenUnaffordable()
 	{
 		Saved(2);
 		PlayerPrefs.SetInt("CoolDownLevel", 2);
@@ -251,7 +251,7 @@ public class BattleTests : GameTest
 		SummonButton(8, 10, 10, hero);
 		Variables.Coins = 25;
 		Engine.Step();
-		Assert.Equal("Grey1", locked.Tex.sprite.name);
+		Assert.Equal("Locked", locked.Tex.sprite.name);
 		Assert.Equal("Ready1", sword.Tex.sprite.name);
 		Click(5, 20);
 		Assert.Equal(25, Variables.Coins);

@@ -98,11 +98,11 @@ public class CastleGen : MonoBehaviour
 		SkillB.text = GameLanguage.thisLanguageManager.GetTextValue("Game.Skill")+ " " + Skill;
 		
 		if (PCurHealth > 75 && PinkBar) PinkBar.material = Gre;
-		if (PCurHealth > 25 && PCurHealth < 75 && PinkBar) PinkBar.material = Yel;
+		if (PCurHealth >= 25 && PCurHealth <= 75 && PinkBar) PinkBar.material = Yel;
 		if (PCurHealth < 25 && PinkBar) PinkBar.material = Red;
 		
 		if (BCurHealth > 75 && BlueBar) BlueBar.material = Gre;
-		if (BCurHealth > 25 && BCurHealth < 75 && BlueBar) BlueBar.material = Yel;
+		if (BCurHealth >= 25 && BCurHealth <= 75 && BlueBar) BlueBar.material = Yel;
 		if (BCurHealth < 25 && BlueBar) BlueBar.material = Red;
 		
 		if (PCurHealth > -1)
@@ -216,7 +216,7 @@ public class CastleGen : MonoBehaviour
 		PlayerPrefs.SetInt("Score", Score);
 		PlayerPrefs.SetInt("Skill", Skill);
 		
-		if (BCurHealth > 1) 
+		if (BCurHealth >= 1) 
 		{
 			PlayerPrefs.SetInt("BonusScore", 100 * Level + 1000 );
 			PlayerPrefs.SetInt("BonusSkill", 100 * Level + 1000 );

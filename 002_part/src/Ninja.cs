@@ -177,7 +177,7 @@ public class Ninja : MonoBehaviour
         CurHealth = (Int32)((Health / TotHealth) * 100);
         HBar.SetPosition(1, new Vector3(0.14f * CurHealth - 7, -21, 1));
         if (CurHealth < 33) HBar.material = Red;
-        if (CurHealth < 66 && CurHealth > 33) HBar.material = Yel;
+        if (CurHealth <= 66 && CurHealth >= 33) HBar.material = Yel;
         if (CurHealth > 66) HBar.material = Gre;
         Closest = FindClosestEnemy();
         if (Closest)

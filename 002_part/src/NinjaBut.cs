@@ -244,6 +244,9 @@ public class NinjaBut : MonoBehaviour {
 		
 	}
 	
+	if(!Unlocked)
+	Tex.sprite = Textures[6];
+	
 	if(Cool > 0)
 	{
 		float T;
@@ -265,7 +268,7 @@ public class NinjaBut : MonoBehaviour {
 		Coo.transform.localScale = S;
 	}
 	
-	if(Cool <= 0.0f && !bounced && Variables.Coins > Cost && Unlocked)
+	if(Cool <= 0.0f && !bounced && Variables.Coins >= Cost && Unlocked)
 	{
 		bounced = true;
 		anim.Play();
@@ -342,7 +345,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 2)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
@@ -365,7 +368,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 3)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
@@ -388,7 +391,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 4)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
@@ -411,7 +414,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 5)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
@@ -434,7 +437,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 6)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
@@ -457,7 +460,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 7)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;
@@ -480,7 +483,7 @@ public class NinjaBut : MonoBehaviour {
 	   
 	   if(Num == 8)
 	   {
-	   	if(Cool <= 0.0f && Unlocked && Variables.Coins > Cost)
+	   	if(Cool <= 0.0f && Unlocked && Variables.Coins >= Cost)
 	   	{
 	   		Cool = CoolDown;
 	   		TCool = CoolDown;

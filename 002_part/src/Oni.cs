@@ -217,7 +217,7 @@ public class Oni : MonoBehaviour
         HBar.SetPosition(0, new Vector3(7 - 0.14F * CurHealth, -21, 0));
         HBar.SetPosition(1, new Vector3(7, -21, 0));
         if (CurHealth < 33) HBar.material = Red;
-        if (CurHealth < 66 && CurHealth > 33) HBar.material = Yel;
+        if (CurHealth <= 66 && CurHealth >= 33) HBar.material = Yel;
         if (CurHealth > 66) HBar.material = Gre;
         Closest = FindClosestEnemy();
         if (Closest)
@@ -491,8 +491,7 @@ public class Oni : MonoBehaviour
             CastleGen.Score = (int)(CastleGen.Score + SkillP * OLevel);
             CastleGen.Skill = (int)(CastleGen.Skill + SkillP * OLevel);
             PlayerPrefs.SetInt("TotalKills", PlayerPrefs.GetInt("TotalKills") + 1);
-            new WaitForSeconds(0.5F);
-            Destroy(gameObject, 0);
+            Destroy(gameObject, 0.5F);
             if (!Variables.Tutorial)
             {
                 GPG.AchievementCzar();

@@ -14,7 +14,7 @@ PauseBox.transform.position = new Vector3(-32, 8.6f, 1);
 }
 
 public virtual void OnApplicationFocus (bool pauseStatus) {
-	  if(pauseStatus && !Paused)StartCoroutine(Pause());
+	  if(!pauseStatus && !Paused)StartCoroutine(Pause());
 	  }
 
 public virtual void Update (){

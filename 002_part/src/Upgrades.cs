@@ -568,7 +568,7 @@ public void Update () {
 			
 			Line1.text = "" + UpgradesLanguage.thisLanguageManager.GetTextValue ("Upgrades.HP") + " " + (2600 + (PlayerPrefs.GetInt ("Unit8Level") - 1) * 50) + " -> " + (2600 + (PlayerPrefs.GetInt ("Unit8Level")) * 50);
 			
-			Line2.text = "" + UpgradesLanguage.thisLanguageManager.GetTextValue ("Upgrades.Attack") + " " + (1170 + (PlayerPrefs.GetInt ("Unit8Level") - 1) * 16) + " -> " + (1180 + (PlayerPrefs.GetInt ("Unit8Level")) *16);
+			Line2.text = "" + UpgradesLanguage.thisLanguageManager.GetTextValue ("Upgrades.Attack") + " " + (1170 + (PlayerPrefs.GetInt ("Unit8Level") - 1) * 16) + " -> " + (1170 + (PlayerPrefs.GetInt ("Unit8Level")) *16);
 			
 			Line3.text = "" + UpgradesLanguage.thisLanguageManager.GetTextValue ("Game.Skill");
 			
@@ -638,6 +638,8 @@ public void Update () {
 			Line2.text = "Fully upgrade Hand Claw Ninja";
 			Line3.text="";
 			Line4.text="";				
+			Skill.text="";
+			SkillNeeded.text="";
 			}
 		
 			else{
@@ -875,7 +877,7 @@ public IEnumerator Tutorial(){
 
 public IEnumerator FadeOut(){
 
-float time = 0;
+float time = 1;
 float originalTime = time;
 			
 while (time >= 0) {

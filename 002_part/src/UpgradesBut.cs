@@ -1072,14 +1072,13 @@ public class UpgradesBut : MonoBehaviour {
 				}
 			}
 			
-			// StoneLevel 0 gets the Upgrade key. At 1, the value an unlock stores, no assignment
-			// runs and the label keeps its previous text.
 			if (Upgrades.Selected == 10) {
 				if (PlayerPrefs.GetInt ("StoneLevel") == 0) {
 					TextM.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Upgrade");
 				}
 				if (PlayerPrefs.GetInt ("StoneLevel") >= 1) {
 					if (PlayerPrefs.GetInt ("StoneLevel") < 20) {
+						TextM.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Upgrade");
 					}
 					if (PlayerPrefs.GetInt ("StoneLevel") > 19) {
 						TextM.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Upgrade");
