@@ -11,8 +11,9 @@ public class MenuTests : GameTest
 
 	static Animation Animated(string name) => Make(name).AddComponent<Animation>();
 
-	static string Today => DateTime.Now.Month + DateTime.Now.Day.ToString("00") + DateTime.Now.Year;
-	static string Yesterday { get { var d = DateTime.Now.AddDays(-1); return d.Month + d.Day.ToString("00") + d.Year; } }
+	static string Played(DateTime d) => d.Month + d.Day.ToString("00") + d.Year;
+	static string Today => Played(DateTime.Now);
+	static string Yesterday => Played(DateTime.Now.AddDays(-1));
 
 	[Fact]
 	public void FirstSceneGoesToTheMenuAndTheLogoFadesOutAndUnpauses()
