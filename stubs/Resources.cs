@@ -1,4 +1,4 @@
-// Stand-in for the engine's Resources: loads the assets of 002_part/Resources, copied next to the
+// Stand-in for the engine's Resources: loads the assets of game/Resources, copied next to the
 // program, by name. A .txt file comes back as a TextAsset; a .json file is a prefab, read into objects
 // that stay out of the scene until they are instantiated.
 //
