@@ -1,5 +1,5 @@
 using System;
-using System.Collections; using System.Collections.Generic; using UnityEngine; using Boo.Lang.Runtime;
+using System.Collections; using System.Collections.Generic; using UnityEngine;
 [Serializable]
 public class Oni : MonoBehaviour
 {
@@ -204,13 +204,13 @@ public class Oni : MonoBehaviour
     {
         if (debug)
         {
-            Debug.Log(RuntimeServices.op_Addition("Level: ", OLevel));
-            Debug.Log(RuntimeServices.op_Addition("Oni: ", Dist));
-            Debug.Log(RuntimeServices.op_Addition("TotHealth: ", TotHealth));
-            Debug.Log(RuntimeServices.op_Addition("MinAtt: ", MinAtt));
-            Debug.Log(RuntimeServices.op_Addition("MaxAtt: ", MaxAtt));
-            Debug.Log(RuntimeServices.op_Addition("SpeAtt: ", SpeAtt));
-            Debug.Log(RuntimeServices.op_Addition("SkillP: ", SkillP));
+            Debug.Log("Level: " + OLevel);
+            Debug.Log("Oni: " + Dist);
+            Debug.Log("TotHealth: " + TotHealth);
+            Debug.Log("MinAtt: " + MinAtt);
+            Debug.Log("MaxAtt: " + MaxAtt);
+            Debug.Log("SpeAtt: " + SpeAtt);
+            Debug.Log("SkillP: " + SkillP);
         }
 
         CurHealth = (int)(Health / TotHealth * 100);

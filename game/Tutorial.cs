@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 [System.Serializable]
 public class Tutorial : UnityEngine.MonoBehaviour
 {
