@@ -3,19 +3,19 @@ using System.Collections; using System.Collections.Generic; using UnityEngine;
 [Serializable]
 public class NinjaStar : MonoBehaviour
 {
-    public new virtual void Start()
+    public virtual void Start()
     {
         Destroy(gameObject, 0.5F);
     }
 
-    public new virtual void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         GetComponent<Rigidbody>().position = GetComponent<Rigidbody>().position + Vector3.right * 11 * Time.deltaTime;
         if (transform.position.x > 140 || (transform.position.x < -140 || (transform.position.z < -10 || !(transform.position.z <= 6)))) Destroy(gameObject, 0);
         if (!(GetComponent<Rigidbody>().velocity.x >= 0)) Destroy(gameObject, 0);
     }
 
-    public new virtual void Main()
+    public virtual void Main()
     {
     }
 }

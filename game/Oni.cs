@@ -55,7 +55,7 @@ public class Oni : MonoBehaviour
     private int Unit7LVL;
     private int Unit8LVL;
 
-    public new virtual void Start()
+    public virtual void Start()
     {
         z0 = transform.position.z;
         Offset = UnityEngine.Random.Range(-30, 30);
@@ -200,7 +200,7 @@ public class Oni : MonoBehaviour
         Died = false;
     }
 
-    public new virtual void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         if (debug)
         {
@@ -452,7 +452,7 @@ public class Oni : MonoBehaviour
             }
     }
 
-    public new virtual void OnCollisionEnter(Collision Col)
+    public virtual void OnCollisionEnter(Collision Col)
     {
         if (Col.gameObject.name == "NinjaBullet")
         {
@@ -531,7 +531,7 @@ public class Oni : MonoBehaviour
         Swipe = false;
     }
 
-    public new virtual void Main()
+    public virtual void Main()
     {
         Castles = (CastleGen)(GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen)));
         Pink = GameObject.Find("PinkCastle");

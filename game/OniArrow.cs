@@ -3,12 +3,12 @@ using System.Collections; using System.Collections.Generic; using UnityEngine;
 [Serializable]
 public class OniArrow : MonoBehaviour
 {
-    public new virtual void Start()
+    public virtual void Start()
     {
         Destroy(gameObject, 0.5F);
     }
 
-    public new virtual void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         GetComponent<Rigidbody>().position = GetComponent<Rigidbody>().position + Vector3.left * 11 * Time.deltaTime;
         if (transform.position.x > 140 || (transform.position.x < -140 ||
@@ -17,7 +17,7 @@ public class OniArrow : MonoBehaviour
         if (!(GetComponent<Rigidbody>().velocity.x >= 0)) Destroy(gameObject, 0);
     }
 
-    public new virtual void Main()
+    public virtual void Main()
     {
     }
 }

@@ -9,12 +9,12 @@ public class OniBullet : MonoBehaviour
     public static int Dam;
     private CastleGen Castles;
 
-    public new virtual void Start()
+    public virtual void Start()
     {
         StartCoroutine("Die");
     }
 
-    public new virtual void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         GetComponent<Rigidbody>().position = GetComponent<Rigidbody>().position + Vector3.left * 10 * Time.deltaTime;
         tag = "Oni";
@@ -33,7 +33,7 @@ public class OniBullet : MonoBehaviour
         Destroy(gameObject, 0);
     }
 
-    public new virtual void OnCollisionEnter(Collision Col)
+    public virtual void OnCollisionEnter(Collision Col)
     {
         if (Col.gameObject.name == "BlueCastle") Castles.AttackBlueCastle(Dam);
         if (Col.gameObject.name == "StoneWall")
@@ -44,7 +44,7 @@ public class OniBullet : MonoBehaviour
         }
     }
 
-    public new virtual void Main()
+    public virtual void Main()
     {
         Castles = (CastleGen)(GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen)));
     }
