@@ -75,10 +75,10 @@ public class Credits : MonoBehaviour
 	public void Main()
 	{
 		da = GameObject.Find("Credits");
-		Facebook = (SocialPages)GameObject.Find("Facebook").GetComponent(typeof(SocialPages));
-		Twitter = (SocialPages)GameObject.Find("Twitter").GetComponent(typeof(SocialPages));
-		Website = (SocialPages)GameObject.Find("Website").GetComponent(typeof(SocialPages));
-		Music = (MusicBut)GameObject.Find("Music").GetComponent(typeof(MusicBut));
-		CSprite = (SpriteRenderer)GameObject.Find("Credits").GetComponent(typeof(SpriteRenderer));
+		Facebook = GameObject.Find("Facebook").GetComponent<SocialPages>();
+		Twitter = GameObject.Find("Twitter").GetComponent<SocialPages>();
+		Website = GameObject.Find("Website").GetComponent<SocialPages>();
+		Music = GameObject.Find("Music").GetComponent<MusicBut>();
+		CSprite = GameObject.Find("Credits").GetComponent<SpriteRenderer>();
 	}
 }

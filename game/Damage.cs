@@ -17,24 +17,24 @@ public class Damage : MonoBehaviour
 	public void Start()
 	{
 		StartCoroutine(FadeOut(1));
-		((SpriteRenderer)tens.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1, 0);
-		((SpriteRenderer)huns.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1, 0);
+		tens.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+		huns.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 	}
 
 	public void Update()
 	{
-		if (((SpriteRenderer)ones.GetComponent(typeof(SpriteRenderer))).color == new Color(1, 1, 1, 0))
+		if (ones.GetComponent<SpriteRenderer>().color == new Color(1, 1, 1, 0))
 			Destroy(gameObject, 0);
 		if (Value > 0)
 		{
-			((SpriteRenderer)ones.GetComponent(typeof(SpriteRenderer))).sprite = nums[Value % 10];
+			ones.GetComponent<SpriteRenderer>().sprite = nums[Value % 10];
 			Vector3 onesPos = ones.transform.localPosition;
 			onesPos.x = -5;
 			ones.transform.localPosition = onesPos;
 			if (Value > 9)
 			{
-				((SpriteRenderer)tens.GetComponent(typeof(SpriteRenderer))).sprite = nums[(Value / 10) % 10];
-				((SpriteRenderer)tens.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1, 1);
+				tens.GetComponent<SpriteRenderer>().sprite = nums[(Value / 10) % 10];
+				tens.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 				Vector3 onesTensPos = ones.transform.localPosition;
 				onesTensPos.x = -2.5f;
 				ones.transform.localPosition = onesTensPos;
@@ -44,12 +44,12 @@ public class Damage : MonoBehaviour
 			}
 			else
 			{
-				((SpriteRenderer)tens.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1, 0);
+				tens.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 			}
 			if (Value > 99)
 			{
-				((SpriteRenderer)huns.GetComponent(typeof(SpriteRenderer))).sprite = nums[Value / 100];
-				((SpriteRenderer)huns.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1, 1);
+				huns.GetComponent<SpriteRenderer>().sprite = nums[Value / 100];
+				huns.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 				Vector3 onesHunsPos = ones.transform.localPosition;
 				onesHunsPos.x = 0;
 				ones.transform.localPosition = onesHunsPos;
@@ -59,7 +59,7 @@ public class Damage : MonoBehaviour
 			}
 			else
 			{
-				((SpriteRenderer)huns.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1, 0);
+				huns.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 			}
 		}
 	}
@@ -84,12 +84,12 @@ public class Damage : MonoBehaviour
 		while (time >= 0)
 		{
 			time -= Time.deltaTime;
-			((SpriteRenderer)ones.GetComponent(typeof(SpriteRenderer))).color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
-			((SpriteRenderer)plus.GetComponent(typeof(SpriteRenderer))).color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
+			ones.GetComponent<SpriteRenderer>().color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
+			plus.GetComponent<SpriteRenderer>().color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
 			if (Value > 9)
-				((SpriteRenderer)tens.GetComponent(typeof(SpriteRenderer))).color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
+				tens.GetComponent<SpriteRenderer>().color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
 			if (Value > 99)
-				((SpriteRenderer)huns.GetComponent(typeof(SpriteRenderer))).color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
+				huns.GetComponent<SpriteRenderer>().color = Color.Lerp(new Color(1, 1, 1, 0), new Color(1, 1, 1, 1), time / originalTime);
 			yield return null;
 		}
 	}

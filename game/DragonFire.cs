@@ -46,6 +46,6 @@ public class DragonFire : MonoBehaviour
 
 	public void Main()
 	{
-		Castles = (CastleGen)GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen));
+		Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
 	}
 }

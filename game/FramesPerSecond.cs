@@ -19,7 +19,7 @@ public class FramesPerSecond : MonoBehaviour
 	private float timeleft;
 	public virtual void Start()
 	{
-		if (!((Component)this).GetComponent<GUIText>())
+		if (!GetComponent<GUIText>())
 		{
 			print("FramesPerSecond needs a GUIText component!");
 			enabled = false;
@@ -37,7 +37,7 @@ public class FramesPerSecond : MonoBehaviour
 		frames += 1;
 		if (!(timeleft > 0))
 		{
-			((Component)this).GetComponent<GUIText>().text = Convert.ToString("") + (accum / frames).ToString("f0");
+			GetComponent<GUIText>().text = Convert.ToString("") + (accum / frames).ToString("f0");
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;

@@ -15,9 +15,9 @@ public class LogoScreen : MonoBehaviour
 		if (!Variables.FirstLoad)
 		{
 			int x = 0;
-			Vector3 position = ((Component)this).transform.position;
+			Vector3 position = transform.position;
 			position.z = x;
-			((Component)this).transform.position = position;
+			transform.position = position;
 			sprite.color = new Color(1, 1, 1, 1);
 			StartCoroutine(FadeOut(time));
 			Variables.Pause = true;

@@ -123,8 +123,8 @@ public class MenuSelect : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("Sound") == 1)
 			{
-				((TimedDeath)Box.GetComponent(typeof(TimedDeath))).Tim = Ting.length;
-				((TimedDeath)Mess.GetComponent(typeof(TimedDeath))).Tim = Ting.length;
+				Box.GetComponent<TimedDeath>().Tim = Ting.length;
+				Mess.GetComponent<TimedDeath>().Tim = Ting.length;
 			}
 		}
 

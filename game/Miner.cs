@@ -31,7 +31,7 @@ public class Miner : MonoBehaviour
 				{
 					shown = true;
 					GameObject D = Instantiate(Damag, new Vector3(transform.position.x + 6, 2, -4), Quaternion.Euler(0, 0, 0));
-					((Damage)D.GetComponent(typeof(Damage))).Value = (int)(0.05f * MLevel * 60);
+					D.GetComponent<Damage>().Value = (int)(0.05f * MLevel * 60);
 				}
 			}
 			else
@@ -40,6 +40,6 @@ public class Miner : MonoBehaviour
 
 	public void Main()
 	{
-		Castles = (CastleGen)GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen));
+		Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
 	}
 }

@@ -51,6 +51,6 @@ public class NinBullet : MonoBehaviour
 
 	public  void Main()
 	{
-		Castles = (CastleGen)GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen));
+		Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
 	}
 }

@@ -182,7 +182,7 @@ public class Ninja : MonoBehaviour
         Closest = FindClosestEnemy();
         if (Closest)
         {
-            Enem = (Oni)Closest.GetComponent(typeof(Oni));
+            Enem = Closest.GetComponent<Oni>();
             Dist = Vector2.Distance(transform.position, Closest.transform.position);
         }
         if (debug)
@@ -450,7 +450,7 @@ public class Ninja : MonoBehaviour
     
     public virtual void Attack()
     {
-        GameObject bullet = (GameObject)Instantiate(Bull, new Vector3(transform.position.x + 6, 2, -4), Quaternion.Euler(90, 0, 0));
+        GameObject bullet = Instantiate(Bull, new Vector3(transform.position.x + 6, 2, -4), Quaternion.Euler(90, 0, 0));
         NinBullet.Dir = 1;
         NinBullet.Dam = UnityEngine.Random.Range(MinAtt, MaxAtt + 1);
         bullet.name = "NinjaBullet";
@@ -504,7 +504,7 @@ public class Ninja : MonoBehaviour
 
     public virtual void Main()
     {
-        Castles = (CastleGen)GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen));
+        Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
         Pink = GameObject.Find("PinkCastle");
         Blue = GameObject.Find("BlueCastle");
     }

@@ -222,7 +222,7 @@ public class Oni : MonoBehaviour
         Closest = FindClosestEnemy();
         if (Closest)
         {
-            Enem = (Ninja)(Closest.GetComponent(typeof(Ninja)));
+            Enem = Closest.GetComponent<Ninja>();
             Dist = Vector2.Distance(transform.position, Closest.transform.position);
         }
 
@@ -388,7 +388,7 @@ public class Oni : MonoBehaviour
             {
                 Swipe = true;
                 Attack();
-                GameObject Bullet = (GameObject)Instantiate(DBull,
+                Instantiate(DBull,
                     new Vector3(transform.position.x, 5, 0),
                     Quaternion.Euler(90, 0, 0));
                 StartCoroutine("Reset");
@@ -409,7 +409,7 @@ public class Oni : MonoBehaviour
             {
                 Swipe = true;
                 Attack();
-                GameObject Arrow = (GameObject)Instantiate(OArr,
+                Instantiate(OArr,
                     new Vector3(transform.position.x + 7, 5, -2),
                     Quaternion.Euler(90, 0, 0));
                 StartCoroutine("Reset");
@@ -466,7 +466,7 @@ public class Oni : MonoBehaviour
 
     public virtual void Attack()
     {
-        GameObject Bullet = (GameObject)Instantiate(Bull,
+        GameObject Bullet = Instantiate(Bull,
             new Vector3(transform.position.x, 2.1F, -4),
             Quaternion.Euler(90, 0, 0));
         OniBullet.Dir = 2;
@@ -482,7 +482,7 @@ public class Oni : MonoBehaviour
 
     public virtual void CheckHealth()
     {
-        if (!(Health >= 1) && (bool)gameObject && !Died)
+        if (!(Health >= 1) && gameObject && !Died)
         {
             Died = true;
             Instantiate(Coin,
@@ -533,7 +533,7 @@ public class Oni : MonoBehaviour
 
     public virtual void Main()
     {
-        Castles = (CastleGen)(GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen)));
+        Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
         Pink = GameObject.Find("PinkCastle");
         Blue = GameObject.Find("BlueCastle");
     }

@@ -38,7 +38,7 @@ public class OniBullet : MonoBehaviour
         if (Col.gameObject.name == "BlueCastle") Castles.AttackBlueCastle(Dam);
         if (Col.gameObject.name == "StoneWall")
         {
-            Stonewall Stone = (Stonewall)(GameObject.Find("StoneWall").GetComponent(typeof(Stonewall)));
+            Stonewall Stone = GameObject.Find("StoneWall").GetComponent<Stonewall>();
             Stonewall.Health -= Dam;
             Destroy(gameObject, 0);
         }
@@ -46,6 +46,6 @@ public class OniBullet : MonoBehaviour
 
     public virtual void Main()
     {
-        Castles = (CastleGen)(GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen)));
+        Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
     }
 }

@@ -718,81 +718,81 @@ public class OniGen : MonoBehaviour
             Reduce();
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp1 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp1.name = "Oni" + Slot1;
-                ((Oni)Temp1.GetComponent(typeof(Oni))).Num = (int)Slot1;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot1;
+                Spawned.GetComponent<Oni>().Num = (int)Slot1;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp2 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp2.name = "Oni" + Slot2;
-                ((Oni)Temp2.GetComponent(typeof(Oni))).Num = (int)Slot2;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot2;
+                Spawned.GetComponent<Oni>().Num = (int)Slot2;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp3 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp3.name = "Oni" + Slot3;
-                ((Oni)Temp3.GetComponent(typeof(Oni))).Num = (int)Slot3;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot3;
+                Spawned.GetComponent<Oni>().Num = (int)Slot3;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp4 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp4.name = "Oni" + Slot4;
-                ((Oni)Temp4.GetComponent(typeof(Oni))).Num = (int)Slot4;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot4;
+                Spawned.GetComponent<Oni>().Num = (int)Slot4;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp5 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp5.name = "Oni" + Slot5;
-                ((Oni)Temp5.GetComponent(typeof(Oni))).Num = (int)Slot5;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot5;
+                Spawned.GetComponent<Oni>().Num = (int)Slot5;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp6 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp6.name = "Oni" + Slot6;
-                ((Oni)Temp6.GetComponent(typeof(Oni))).Num = (int)Slot6;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot6;
+                Spawned.GetComponent<Oni>().Num = (int)Slot6;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp7 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp7.name = "Oni" + Slot7;
-                ((Oni)Temp7.GetComponent(typeof(Oni))).Num = (int)Slot7;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot7;
+                Spawned.GetComponent<Oni>().Num = (int)Slot7;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp8 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp8.name = "Oni" + Slot8;
-                ((Oni)Temp8.GetComponent(typeof(Oni))).Num = (int)Slot8;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot8;
+                Spawned.GetComponent<Oni>().Num = (int)Slot8;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp9 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp9.name = "Oni" + Slot9;
-                ((Oni)Temp9.GetComponent(typeof(Oni))).Num = (int)Slot9;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot9;
+                Spawned.GetComponent<Oni>().Num = (int)Slot9;
                 yield return new WaitForSeconds(Spacing);
                 Reduce();
             }
             if(CastleGen.PinkHealth > 0)
             {
-                GameObject Temp10 = (GameObject)GameObject.Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
-                Temp10.name = "Oni" + Slot10;
-                ((Oni)Temp10.GetComponent(typeof(Oni))).Num = (int)Slot10;
+                GameObject Spawned = Instantiate(OniG, new Vector3(48, 2, - 9), Quaternion.Euler(90, 0, 0));
+                Spawned.name = "Oni" + Slot10;
+                Spawned.GetComponent<Oni>().Num = (int)Slot10;
             }
         }
     }
@@ -807,6 +807,6 @@ public class OniGen : MonoBehaviour
     
         public virtual void Main()
     {
-        Castles = (CastleGen)GameObject.Find("CastleGenerator").GetComponent(typeof(CastleGen));
+        Castles = GameObject.Find("CastleGenerator").GetComponent<CastleGen>();
     }
 }

@@ -26,9 +26,9 @@ BonusK.text = PlayerPrefs.GetInt("BonusSkill").ToString();
 TotalK.text = PlayerPrefs.GetInt("TotalSkill").ToString();
 
 
-GPG.AddScoreHighscore((long)PlayerPrefs.GetInt("TotalScore"));
-GPG.AddLevelHighscore((long)PlayerPrefs.GetInt("Level"));
-GPG.AddKillsHighscore((long)PlayerPrefs.GetInt("TotalKills"));
+GPG.AddScoreHighscore(PlayerPrefs.GetInt("TotalScore"));
+GPG.AddLevelHighscore(PlayerPrefs.GetInt("Level"));
+GPG.AddKillsHighscore(PlayerPrefs.GetInt("TotalKills"));
 
 
 }

@@ -115,7 +115,7 @@ public class Tutorial : UnityEngine.MonoBehaviour
 		Back.transform.position = new UnityEngine.Vector3 (Cube.transform.position.x, Cube.transform.position.y + 7, Cube.transform.position.z + 50);
 		UnityEngine.GameObject Temp1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (OniG, new UnityEngine.Vector3 (6, 2, -4), UnityEngine.Quaternion.Euler (90, 0, 0));
 		Temp1.name = "OniT";
-		((Oni)Temp1.GetComponent (typeof(Oni))).Num = 99;
+		Temp1.GetComponent<Oni>().Num = 99;
 		NBASprite.color = new UnityEngine.Color (1, 1, 1, 0);
 		while ((bool)UnityEngine.GameObject.Find ("OniT"))
 			yield return new UnityEngine.WaitForSeconds (0.100000001f);

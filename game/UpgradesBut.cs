@@ -1160,6 +1160,6 @@ public class UpgradesBut : MonoBehaviour {
 	/// would then fail.
 	/// </summary>
 	public virtual void  Main (){
-		TextM = (TextMesh)GameObject.Find ("UpgradeText").GetComponent (typeof(TextMesh));
+		TextM = GameObject.Find ("UpgradeText").GetComponent<TextMesh>();
 	}
 }
