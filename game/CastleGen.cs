@@ -167,13 +167,13 @@ public class CastleGen : MonoBehaviour
 			Won=true;
 			Variables.Done = true;
 			PinkHealth = 0;
-			var Level = PlayerPrefs.GetInt("Level")*10/100 + 1;
-			while (Level != 0)
+			var Diamonds = PlayerPrefs.GetInt("Level")*10/100 + 1;
+			while (Diamonds != 0)
 			{
 				Instantiate(Resources.Load("Diamond"), new Vector3(Mathf.Abs(Random.Range(50, 60)), Mathf.Abs(2), -3),Quaternion.Euler(90,0,0));
-				Level--;
+				Diamonds--;
 			}
-			PlayerPrefs.SetInt("Level", this.Level+1);
+			PlayerPrefs.SetInt("Level", Level+1);
 			ClearBoard();
 			ClearScreen(GameLanguage.thisLanguageManager.GetTextValue("Game.Win"));
 			GameObject[] Pinks = GameObject.FindGameObjectsWithTag("Pink");
@@ -234,8 +234,7 @@ public class CastleGen : MonoBehaviour
 
 	public virtual void ClearScreen(object MesTex)
 	{
-		GameObject[] Boards = null;
-		Boards = GameObject.FindGameObjectsWithTag("Board");
+		GameObject[] Boards = GameObject.FindGameObjectsWithTag("Board");
 		for (int i = 0; i < Boards.Length; i++) Destroy(Boards[i]);
 		
 		Box = (GameObject)Instantiate (Resources.Load ("MessageBox"), new Vector3 (Cube.transform.position.x, 6, 0), Quaternion.Euler (90,0,0)); 
@@ -245,13 +244,11 @@ public class CastleGen : MonoBehaviour
 
 	public virtual void ClearBoard()
 	{
-		GameObject[] Pink = null;
-		Pink = GameObject.FindGameObjectsWithTag("Ninja");
-		for (int i = 0; i < Pink.Length; i++) Destroy(Pink[i]);
+		GameObject[] Ninjas = GameObject.FindGameObjectsWithTag("Ninja");
+		for (int i = 0; i < Ninjas.Length; i++) Destroy(Ninjas[i]);
 		
-		GameObject[] Eni = null;
-		Eni = GameObject.FindGameObjectsWithTag("Oni");
-		for (int j = 0; j < Eni.Length; j++) Destroy(Eni[j]);
+		GameObject[] Onis = GameObject.FindGameObjectsWithTag("Oni");
+		for (int j = 0; j < Onis.Length; j++) Destroy(Onis[j]);
 	}
 	
 	public virtual void Main()

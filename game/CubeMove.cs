@@ -39,9 +39,8 @@ public class CubeMove : MonoBehaviour
 					{
 						if (!(StoneSoldiers[2].transform.position.x >= 32))
 						{
-							float ss0 = StoneSoldiers[2].transform.position.x;
 							Vector3 stonePos = transform.position;
-							stonePos.x = ss0;
+							stonePos.x = StoneSoldiers[2].transform.position.x;
 							transform.position = stonePos;
 						}
 					}
@@ -56,9 +55,8 @@ public class CubeMove : MonoBehaviour
 					{
 						if (!(Soldiers[1].transform.position.x >= 32))
 						{
-							float s0 = Soldiers[1].transform.position.x;
 							Vector3 soldierPos = transform.position;
-							soldierPos.x = s0;
+							soldierPos.x = Soldiers[1].transform.position.x;
 							transform.position = soldierPos;
 						}
 					}

@@ -10,13 +10,13 @@ public class Date : MonoBehaviour
 		string month = DateTime.Now.Month.ToString();
 		string year = DateTime.Now.Year.ToString();
 		Debug.Log("Last Play " + PlayerPrefs.GetString("LastPlayed"));
-		if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + month) + day + year)
+		if (PlayerPrefs.GetString("LastPlayed") == month + day + year)
 		{
 			Debug.Log("You Played Today.");
 		}
 		else
 		{
-			PlayerPrefs.SetString("LastPlayed", (string.Empty + month) + day + year);
+			PlayerPrefs.SetString("LastPlayed", month + day + year);
 			Debug.Log("You Have Not Played Today.");
 			PlayerPrefs.SetInt("FreeAds", 5);
 		}

@@ -38,7 +38,7 @@ public class DateTest : MonoBehaviour
 		Four.text = Language.thisLanguageManager.GetTextValue("Menu.Daily4");
 		Five.text = Language.thisLanguageManager.GetTextValue("Menu.Daily5");
 		Variables.Pause = true;
-		if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + ymonth) + yday + yyear && PlayerPrefs.GetInt("Bonus") == 0)
+		if (PlayerPrefs.GetString("LastPlayed") == ymonth + yday + yyear && PlayerPrefs.GetInt("Bonus") == 0)
 		{
 			Debug.Log("Shown");
 			PlayerPrefs.SetInt("Streak", PlayerPrefs.GetInt("Streak") + 1);
@@ -54,14 +54,14 @@ public class DateTest : MonoBehaviour
 				PlayerPrefs.SetInt("FreeAds", 5);
 			}
 		}
-		else if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + month) + day + year)
+		else if (PlayerPrefs.GetString("LastPlayed") == month + day + year)
 		{
 			PlayerPrefs.SetInt("Streak", PlayerPrefs.GetInt("Streak"));
 			Variables.Pause = false;
 			Destroy(gameObject, 0);
 			enabled = false;
 		}
-		else if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + ymonth) + yday + yyear && PlayerPrefs.GetInt("Bonus") == 1)
+		else if (PlayerPrefs.GetString("LastPlayed") == ymonth + yday + yyear && PlayerPrefs.GetInt("Bonus") == 1)
 		{
 			PlayerPrefs.SetInt("Streak", PlayerPrefs.GetInt("Streak"));
 		}
@@ -120,14 +120,14 @@ public class DateTest : MonoBehaviour
 
 	public static bool TestToday()
 	{
-		if (PlayerPrefs.GetString("LastPlayed") == (string.Empty + month) + day + year)
+		if (PlayerPrefs.GetString("LastPlayed") == month + day + year)
 		{
 			Debug.Log("False");
 			return false;
 		}
 		else
 		{
-			PlayerPrefs.SetString("LastPlayed", (string.Empty + month) + day + year);
+			PlayerPrefs.SetString("LastPlayed", month + day + year);
 			PlayerPrefs.SetInt("Bonus", 0);
 			Debug.Log("True");
 			return true;
@@ -136,8 +136,8 @@ public class DateTest : MonoBehaviour
 
 	public void ClearScreen(object MesTex)
 	{
-		foreach (GameObject First in GameObject.FindGameObjectsWithTag("Board"))
-			Destroy(First);
+		foreach (GameObject Board in GameObject.FindGameObjectsWithTag("Board"))
+			Destroy(Board);
 		Box = (GameObject)Instantiate(Resources.Load("MessageBox"), new Vector3(0, 5, 0), Quaternion.Euler(90, 0, 0));
 		Mess = Instantiate((TextMesh)Resources.Load("Message", typeof(TextMesh)), new Vector3(0, 5.2f, 0), Quaternion.Euler(90, 0, 0));
 		Mess.text = Convert.ToString(MesTex);

@@ -8,12 +8,7 @@ public class FramesPerSecond : MonoBehaviour
 	{
 	}
 
-	public FramesPerSecond() : base()
-	{
-		updateInterval = 0.5F;
-	}
-
-	public float updateInterval;
+	public float updateInterval = 0.5F;
 	private float accum;
 	private int frames;
 	private float timeleft;
@@ -37,7 +32,7 @@ public class FramesPerSecond : MonoBehaviour
 		frames += 1;
 		if (!(timeleft > 0))
 		{
-			GetComponent<GUIText>().text = Convert.ToString("") + (accum / frames).ToString("f0");
+			GetComponent<GUIText>().text = (accum / frames).ToString("f0");
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;

@@ -38,8 +38,4 @@ public class IAPScript : MonoBehaviour
 			}
 		}
 	}
-
-	public IAPScript() : base()
-	{
-	}
 }

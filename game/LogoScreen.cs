@@ -14,9 +14,8 @@ public class LogoScreen : MonoBehaviour
 	{
 		if (!Variables.FirstLoad)
 		{
-			int x = 0;
 			Vector3 position = transform.position;
-			position.z = x;
+			position.z = 0;
 			transform.position = position;
 			sprite.color = new Color(1, 1, 1, 1);
 			StartCoroutine(FadeOut(time));

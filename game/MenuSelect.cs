@@ -92,8 +92,7 @@ public class MenuSelect : MonoBehaviour
 
 	public void ClearScreen(object MesTex)
 	{
-		GameObject[] Boards = null;
-		Boards = GameObject.FindGameObjectsWithTag("Board");
+		GameObject[] Boards = GameObject.FindGameObjectsWithTag("Board");
 			
 		// Every object tagged "Board" is removed so the message box is shown on an empty screen.
 		for(int i = 0; i < Boards.Length; i++)

@@ -30,8 +30,7 @@ public class Miner : MonoBehaviour
 				if(!shown)
 				{
 					shown = true;
-					GameObject D = Instantiate(Damag, new Vector3(transform.position.x + 6, 2, -4), Quaternion.Euler(0, 0, 0));
-					D.GetComponent<Damage>().Value = (int)(0.05f * MLevel * 60);
+					Instantiate(Damag, new Vector3(transform.position.x + 6, 2, -4), Quaternion.Euler(0, 0, 0)).GetComponent<Damage>().Value = (int)(0.05f * MLevel * 60);
 				}
 			}
 			else

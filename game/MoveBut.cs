@@ -58,9 +58,8 @@ public class MoveBut : MonoBehaviour
 				// -32 on the left and at 32 on the right.
 				if(Cube.transform.position.x > -32)
 				{	
-					float var = Cube.transform.position.x - 1;
 					Vector3 pos = Cube.transform.position;
-					pos.x = var;
+					pos.x = Cube.transform.position.x - 1;
 					Cube.transform.position = pos;
 				}
 			}
@@ -70,9 +69,8 @@ public class MoveBut : MonoBehaviour
 				Tutorial.Right = true;
 				if(Cube.transform.position.x < 32)
 				{	
-					float var = Cube.transform.position.x + 1;
 					Vector3 pos = Cube.transform.position;
-					pos.x = var;
+					pos.x = Cube.transform.position.x + 1;
 					Cube.transform.position = pos;
 				}
 			}

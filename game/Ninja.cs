@@ -199,9 +199,8 @@ public class Ninja : MonoBehaviour
         if (transform.position.x > 140 || !(transform.position.x >= -140)) Destroy(gameObject, 0);
         if (transform.position.z != -9 + Offset)
         {
-            float laneZ = -9 + Offset;
             Vector3 pos = transform.position;
-            pos.z = laneZ;
+            pos.z = -9 + Offset;
             transform.position = pos;
         }
         if (!(GetComponent<Rigidbody>().velocity.x >= 0))
@@ -212,14 +211,6 @@ public class Ninja : MonoBehaviour
         }
         {
             CheckHealth();
-            int swordClip = 0;
-            int nunClip = 0;
-            int starClip = 0;
-            int bowClip;
-            int woodClip;
-            int chainClip;
-            int saiClip;
-            int handClip;
             if (!(Dist >= 11) && Dist != 0 && !(CastleGen.PinkHealth <= 0))
             {
                 GetComponent<Rigidbody>().isKinematic = true;
@@ -343,8 +334,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        swordClip = UnityEngine.Random.Range(0, Sword.Length);
-                        AudioSource.PlayClipAtPoint(Sword[swordClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Sword[UnityEngine.Random.Range(0, Sword.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     StartCoroutine("Reset");
@@ -355,8 +345,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        nunClip = UnityEngine.Random.Range(0, Nun.Length);
-                        AudioSource.PlayClipAtPoint(Nun[nunClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Nun[UnityEngine.Random.Range(0, Nun.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     StartCoroutine("Reset");
@@ -367,8 +356,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        starClip = UnityEngine.Random.Range(0, Star.Length);
-                        AudioSource.PlayClipAtPoint(Star[starClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Star[UnityEngine.Random.Range(0, Star.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     Instantiate(NSBull, new Vector3(transform.position.x + 6, 3, transform.position.z + 5), Quaternion.Euler(90, 0, 0));
@@ -380,8 +368,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        bowClip = UnityEngine.Random.Range(0, Long.Length);
-                        AudioSource.PlayClipAtPoint(Long[bowClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Long[UnityEngine.Random.Range(0, Long.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     Instantiate(NABull, new Vector3(transform.position.x + 3, 3, transform.position.z + 5), Quaternion.Euler(90, 0, 0));
@@ -393,8 +380,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        woodClip = UnityEngine.Random.Range(0, Wood.Length);
-                        AudioSource.PlayClipAtPoint(Wood[woodClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Wood[UnityEngine.Random.Range(0, Wood.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     StartCoroutine("Reset");
@@ -405,8 +391,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        chainClip = UnityEngine.Random.Range(0, Chain.Length);
-                        AudioSource.PlayClipAtPoint(Chain[chainClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Chain[UnityEngine.Random.Range(0, Chain.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     StartCoroutine("Reset");
@@ -417,8 +402,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        saiClip = UnityEngine.Random.Range(0, Sai.Length);
-                        AudioSource.PlayClipAtPoint(Sai[saiClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Sai[UnityEngine.Random.Range(0, Sai.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     StartCoroutine("Reset");
@@ -429,8 +413,7 @@ public class Ninja : MonoBehaviour
                     Swipe = true;
                     if (Sound != 0)
                     {
-                        handClip = UnityEngine.Random.Range(0, Hand.Length);
-                        AudioSource.PlayClipAtPoint(Hand[handClip], Camera.main.transform.position);
+                        AudioSource.PlayClipAtPoint(Hand[UnityEngine.Random.Range(0, Hand.Length)], Camera.main.transform.position);
                     }
                     Attack();
                     StartCoroutine("Reset");
@@ -474,22 +457,17 @@ public class Ninja : MonoBehaviour
 
     public virtual GameObject FindClosestEnemy()
     {
-        GameObject[] enemies = null;
-        enemies = GameObject.FindGameObjectsWithTag("Oni");
+        GameObject[] enemies = GameObject.FindGameObjectsWithTag("Oni");
         GameObject closest = null;
         float distance = Mathf.Infinity;
         Vector3 position = transform.position;
-        Vector3 diff;
-        float curDistance;
-        int index = 0;
-        GameObject[] list = enemies;
-        for (int count = list.Length; index < count; index++)
+        foreach (GameObject enemy in enemies)
         {
-            diff = list[index].transform.position - position;
-            curDistance = diff.sqrMagnitude;
+            Vector3 diff = enemy.transform.position - position;
+            float curDistance = diff.sqrMagnitude;
             if (!(curDistance >= distance))
             {
-                closest = list[index];
+                closest = enemy;
                 distance = curDistance;
             }
         }

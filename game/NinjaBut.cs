@@ -249,22 +249,16 @@ public class NinjaBut : MonoBehaviour {
 	
 	if(Cool > 0)
 	{
-		float T;
-		T = Cool / TCool;
-		Vector3 S;
-		S = Coo.transform.localScale;
-		S.x = T;
+		Vector3 S = Coo.transform.localScale;
+		S.x = Cool / TCool;
 		Coo.transform.localScale = S;
 		Cool -= 0.05f;
 	}
 	
 	if(Cool < 1)
 	{
-		int Z;
-		Vector3 S;
-		Z = 0;
-		S = Coo.transform.localScale;																	
-		S.x = Z;
+		Vector3 S = Coo.transform.localScale;
+		S.x = 0;
 		Coo.transform.localScale = S;
 	}
 	
@@ -329,8 +323,7 @@ public class NinjaBut : MonoBehaviour {
 			tag = "Tutorial";
 			PlayerPrefs.SetInt("Swordsman", (PlayerPrefs.GetInt("Swordsman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Sword";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -352,8 +345,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Nunchuckman", (PlayerPrefs.GetInt("Nunchuckman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Nunchuck";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -375,8 +367,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Throwingman", (PlayerPrefs.GetInt("Throwingman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "ThrowingStar";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -398,8 +389,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Longbowman", (PlayerPrefs.GetInt("Longbowman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Longbow";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -421,8 +411,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Woodman", (PlayerPrefs.GetInt("Woodman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "WoodStaff";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -444,8 +433,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Chainman", (PlayerPrefs.GetInt("Chainman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "ChainSickle";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -467,8 +455,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Saiman", (PlayerPrefs.GetInt("Saiman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Sai";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -490,8 +477,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Clawman", (PlayerPrefs.GetInt("Clawman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "HandClaw";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -518,8 +504,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Swordsman", (PlayerPrefs.GetInt("Swordsman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Sword";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -541,8 +526,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Nunchuckman", (PlayerPrefs.GetInt("Nunchuckman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Nunchuck";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -564,8 +548,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Throwingman", (PlayerPrefs.GetInt("Throwingman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "ThrowingStar";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -587,8 +570,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Longbowman", (PlayerPrefs.GetInt("Longbowman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Longbow";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -610,8 +592,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Woodman", (PlayerPrefs.GetInt("Woodman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "WoodStaff";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -633,8 +614,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Chainman", (PlayerPrefs.GetInt("Chainman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "ChainSickle";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -656,8 +636,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Saiman", (PlayerPrefs.GetInt("Saiman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "Sai";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -679,8 +658,7 @@ public class NinjaBut : MonoBehaviour {
 	   		bounced = false;
 	   		PlayerPrefs.SetInt("Clawman", (PlayerPrefs.GetInt("Clawman") + 1));
 			Variables.Coins = Variables.Coins - Cost;
-			GameObject Ninja;
-			Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
+			GameObject Ninja = Instantiate(Hero, new Vector3(-47.0f, 2.5f, -9.0f), Quaternion.Euler(90,0,0));
 			Ninja.GetComponent<Ninja>().debug = debug;
 			Ninja.name = "HandClaw";
 			Ninja.GetComponent<Ninja>().Num = Num;
@@ -718,8 +696,7 @@ public class NinjaBut : MonoBehaviour {
 	
 	void ClearScreen(System.Object MesTex)
 	{
-	GameObject[] Boards;
-	Boards = GameObject.FindGameObjectsWithTag("Board");
+	GameObject[] Boards = GameObject.FindGameObjectsWithTag("Board");
 	for (int i=0; i <Boards.Length; i++)
     {
     Destroy(Boards[i]);

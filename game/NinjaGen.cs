@@ -20,23 +20,18 @@ public class NinjaGen : MonoBehaviour {
 
 	void Update () {
 	
-	GameObject[] x;
-	x = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-	UnityScript.Lang.Array y;
-	y = new UnityScript.Lang.Array();
-	int z;
-	int aa = 0;
-	GameObject[] ab = x;
-	for (int ac = ab.Length; aa < ac; aa++)
+	GameObject[] Objects = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+	UnityScript.Lang.Array Ninjas = new UnityScript.Lang.Array();
+	foreach (GameObject Found in Objects)
 	{
-		if ((ab[aa]).name.Contains("BlueNinja"))
+		if (Found.name.Contains("BlueNinja"))
 		{
-			y.Add(ab[aa]);
+			Ninjas.Add(Found);
 		}
 	}
-	for (z = 0; z < y.length; z++)
+	for (int i = 0; i < Ninjas.length; i++)
 	{
-		Debug.Log(z + " = " + y[z].ToString());
+		Debug.Log(i + " = " + Ninjas[i].ToString());
 	}
 	}
 	

@@ -80,9 +80,8 @@ public class Oni : MonoBehaviour
             SpeAtt = 0.5F;
             SkillP = 10;
             OLevel = Unit1LVL;
-            float NewY = 2.3F;
             var pos = transform.position;
-            pos.y = NewY;
+            pos.y = 2.3F;
             transform.position = pos;
         }
 
@@ -229,9 +228,8 @@ public class Oni : MonoBehaviour
         if (transform.position.x > 140 || !(transform.position.x >= -140)) Destroy(gameObject, 0);
         if (transform.position.z != -9 + LOffset)
         {
-            float NewZ = -9 + LOffset;
             var pos = transform.position;
-            pos.z = NewZ;
+            pos.z = -9 + LOffset;
             transform.position = pos;
         }
 
@@ -506,8 +504,7 @@ public class Oni : MonoBehaviour
 
     public virtual GameObject FindClosestEnemy()
     {
-        GameObject[] Gos = null;
-        Gos = GameObject.FindGameObjectsWithTag("Ninja");
+        GameObject[] Gos = GameObject.FindGameObjectsWithTag("Ninja");
         GameObject Closest = null;
         float Distance = float.PositiveInfinity;
         var Position = transform.position;

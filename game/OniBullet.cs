@@ -38,7 +38,6 @@ public class OniBullet : MonoBehaviour
         if (Col.gameObject.name == "BlueCastle") Castles.AttackBlueCastle(Dam);
         if (Col.gameObject.name == "StoneWall")
         {
-            Stonewall Stone = GameObject.Find("StoneWall").GetComponent<Stonewall>();
             Stonewall.Health -= Dam;
             Destroy(gameObject, 0);
         }

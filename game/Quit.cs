@@ -28,8 +28,7 @@ Num ++;
 
 public virtual void ClearScreen (object MesTex){
 
-	GameObject[] Clear;
-	Clear = GameObject.FindGameObjectsWithTag("Board");
+	GameObject[] Clear = GameObject.FindGameObjectsWithTag("Board");
 			for (int j = 0; j < Clear.Length; j++) {
 				Destroy(Clear[j]);
 			}

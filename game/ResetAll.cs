@@ -53,8 +53,7 @@ Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 
 public virtual void ClearScreen (object MesTex){
 
-	GameObject[] Clear;
-	Clear = GameObject.FindGameObjectsWithTag("Board");
+	GameObject[] Clear = GameObject.FindGameObjectsWithTag("Board");
 			for (int j = 0; j < Clear.Length; j++) {
 				Destroy(Clear[j]);
 			}
