@@ -12,7 +12,7 @@ public class CubeMove : MonoBehaviour
 	{
 		if (Input.GetKey(KeyCode.LeftArrow))
 		{
-			if (!(transform.position.x <= -32))
+			if (transform.position.x > -32)
 			{
 				Vector3 leftPos = transform.position;
 				leftPos.x = transform.position.x - 1;
@@ -21,7 +21,7 @@ public class CubeMove : MonoBehaviour
 		}
 		if (Input.GetKey(KeyCode.RightArrow))
 		{
-			if (!(transform.position.x >= 32))
+			if (transform.position.x < 32)
 			{
 				Vector3 rightPos = transform.position;
 				rightPos.x = transform.position.x + 1;
@@ -35,9 +35,9 @@ public class CubeMove : MonoBehaviour
 				if (GameObject.FindGameObjectsWithTag("Ninja").Length > 2)
 				{
 					GameObject[] StoneSoldiers = GameObject.FindGameObjectsWithTag("Ninja");
-					if (!(StoneSoldiers[2].transform.position.x <= -32))
+					if (StoneSoldiers[2].transform.position.x > -32)
 					{
-						if (!(StoneSoldiers[2].transform.position.x >= 32))
+						if (StoneSoldiers[2].transform.position.x < 32)
 						{
 							Vector3 stonePos = transform.position;
 							stonePos.x = StoneSoldiers[2].transform.position.x;
@@ -51,9 +51,9 @@ public class CubeMove : MonoBehaviour
 				if (GameObject.FindGameObjectsWithTag("Ninja").Length > 1)
 				{
 					GameObject[] Soldiers = GameObject.FindGameObjectsWithTag("Ninja");
-					if (!(Soldiers[1].transform.position.x <= -32))
+					if (Soldiers[1].transform.position.x > -32)
 					{
-						if (!(Soldiers[1].transform.position.x >= 32))
+						if (Soldiers[1].transform.position.x < 32)
 						{
 							Vector3 soldierPos = transform.position;
 							soldierPos.x = Soldiers[1].transform.position.x;

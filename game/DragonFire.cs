@@ -19,20 +19,8 @@ public class DragonFire : MonoBehaviour
 	{
 		GetComponent<Rigidbody>().position += Vector3.left * 10 * Time.deltaTime;
 		GetComponent<Rigidbody>().position += Vector3.back * 10 * Time.deltaTime;
-		if (!(transform.position.x > 140))
-		{
-			if (!(transform.position.x < -140))
-			{
-				if (!(transform.position.z < -10))
-				{
-					if (transform.position.z <= 6)
-					{
-						return;
-					}
-				}
-			}
-		}
-		Destroy(gameObject, 0);
+		if (transform.position.x > 140 || transform.position.x < -140 || transform.position.z < -10 || transform.position.z > 6)
+			Destroy(gameObject, 0);
 	}
 
 	public void OnCollisionEnter(Collision Col)

@@ -30,7 +30,7 @@ public class FramesPerSecond : MonoBehaviour
 		timeleft -= Time.deltaTime;
 		accum += Time.timeScale / Time.deltaTime;
 		frames += 1;
-		if (!(timeleft > 0))
+		if (timeleft <= 0)
 		{
 			GetComponent<GUIText>().text = (accum / frames).ToString("f0");
 			timeleft = updateInterval;

@@ -10,6 +10,7 @@ using UnityEngine;
 using System; 
 using System.Collections.Generic; 
 using System.Collections;
+using UnityEngine.SceneManagement;
 using Random = UnityEngine.Random; 
 
 [Serializable]
@@ -57,8 +58,8 @@ public class MenuSelect : MonoBehaviour
 		if(Input.GetKeyDown("escape"))
 		{
 			// Escape is ignored in every scene except Results and Upgrades.
-			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Results")
-				if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != "Upgrades")
+			if(SceneManager.GetActiveScene().name != "Results")
+				if(SceneManager.GetActiveScene().name != "Upgrades")
 					return;
 
 			Level = "Menu";
@@ -70,16 +71,16 @@ public class MenuSelect : MonoBehaviour
 	{
 		// Each scene has its own language manager, so the loading text is fetched from the one
 		// that matches the active scene; in any other scene no message is shown.
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Menu")
+		if(SceneManager.GetActiveScene().name == "Menu")
 			ClearScreen(Language.thisLanguageManager.GetTextValue("Menu.Loading"));
 
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "GameLevel")
+		if(SceneManager.GetActiveScene().name == "GameLevel")
 			ClearScreen(GameLanguage.thisLanguageManager.GetTextValue("Menu.Loading"));
 		
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Upgrades")
+		if(SceneManager.GetActiveScene().name == "Upgrades")
 			ClearScreen(UpgradesLanguage.thisLanguageManager.GetTextValue("Menu.Loading"));
 		
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Results")
+		if(SceneManager.GetActiveScene().name == "Results")
 			ClearScreen(ResultsLanguage.thisLanguageManager.GetTextValue("Menu.Loading"));
 
 		// With sound on, the scene change waits the clip's full length so the click sound is not
@@ -87,7 +88,7 @@ public class MenuSelect : MonoBehaviour
 		if(PlayerPrefs.GetInt("Sound") == 1)
 			yield return new WaitForSeconds(Ting.length);
 		
-		UnityEngine.SceneManagement.SceneManager.LoadScene(Level);
+		SceneManager.LoadScene(Level);
 	}
 
 	public void ClearScreen(object MesTex)

@@ -196,14 +196,14 @@ public class Ninja : MonoBehaviour
 
         }
 
-        if (transform.position.x > 140 || !(transform.position.x >= -140)) Destroy(gameObject, 0);
+        if (transform.position.x > 140 || transform.position.x < -140) Destroy(gameObject, 0);
         if (transform.position.z != -9 + Offset)
         {
             Vector3 pos = transform.position;
             pos.z = -9 + Offset;
             transform.position = pos;
         }
-        if (!(GetComponent<Rigidbody>().velocity.x >= 0))
+        if (GetComponent<Rigidbody>().velocity.x < 0)
         {
             Vector3 velocity = GetComponent<Rigidbody>().velocity;
             velocity.x = 0;
@@ -211,7 +211,7 @@ public class Ninja : MonoBehaviour
         }
         {
             CheckHealth();
-            if (!(Dist >= 11) && Dist != 0 && !(CastleGen.PinkHealth <= 0))
+            if (Dist < 11 && Dist != 0 && CastleGen.PinkHealth > 0)
             {
                 GetComponent<Rigidbody>().isKinematic = true;
                 if (!Playing)
@@ -269,7 +269,7 @@ public class Ninja : MonoBehaviour
                 }
             }
             
-            if (!(Dist <= 11) && !(CastleGen.PinkHealth <= 0))
+            if (Dist > 11 && CastleGen.PinkHealth > 0)
             {
                 if (!SPlaying)
                 {
@@ -442,12 +442,12 @@ public class Ninja : MonoBehaviour
     public virtual void SubHealth(float Amo)
     {
         Health -= Amo;
-        if (!(Health >= 0)) Health = 0;
+        if (Health < 0) Health = 0;
     }
 
     public virtual void CheckHealth()
     {
-        if (!(Health >= 1) && !Died)
+        if (Health < 1 && !Died)
         {
             Died = true;
             Instantiate(Part, new Vector3(transform.position.x + 6, 2, transform.position.z + 6), Quaternion.Euler(90, 0, 0));
@@ -465,7 +465,7 @@ public class Ninja : MonoBehaviour
         {
             Vector3 diff = enemy.transform.position - position;
             float curDistance = diff.sqrMagnitude;
-            if (!(curDistance >= distance))
+            if (curDistance < distance)
             {
                 closest = enemy;
                 distance = curDistance;

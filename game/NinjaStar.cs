@@ -11,8 +11,8 @@ public class NinjaStar : MonoBehaviour
     public virtual void FixedUpdate()
     {
         GetComponent<Rigidbody>().position = GetComponent<Rigidbody>().position + Vector3.right * 11 * Time.deltaTime;
-        if (transform.position.x > 140 || (transform.position.x < -140 || (transform.position.z < -10 || !(transform.position.z <= 6)))) Destroy(gameObject, 0);
-        if (!(GetComponent<Rigidbody>().velocity.x >= 0)) Destroy(gameObject, 0);
+        if (transform.position.x > 140 || transform.position.x < -140 || transform.position.z < -10 || transform.position.z > 6) Destroy(gameObject, 0);
+        if (GetComponent<Rigidbody>().velocity.x < 0) Destroy(gameObject, 0);
     }
 
     public virtual void Main()

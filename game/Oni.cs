@@ -225,7 +225,7 @@ public class Oni : MonoBehaviour
             Dist = Vector2.Distance(transform.position, Closest.transform.position);
         }
 
-        if (transform.position.x > 140 || !(transform.position.x >= -140)) Destroy(gameObject, 0);
+        if (transform.position.x > 140 || transform.position.x < -140) Destroy(gameObject, 0);
         if (transform.position.z != -9 + LOffset)
         {
             var pos = transform.position;
@@ -233,11 +233,11 @@ public class Oni : MonoBehaviour
             transform.position = pos;
         }
 
-        if (!(GetComponent<Rigidbody>().velocity.x <= 0)) GetComponent<Rigidbody>().AddForce(Vector3.left * 30);
+        if (GetComponent<Rigidbody>().velocity.x > 0) GetComponent<Rigidbody>().AddForce(Vector3.left * 30);
         CheckHealth();
         if (!Variables.Done)
         {
-            if (!(Dist > 13) && Dist != 0)
+            if (Dist <= 13 && Dist != 0)
             {
                 GetComponent<Rigidbody>().isKinematic = true;
                 if (!Playing)
@@ -302,7 +302,7 @@ public class Oni : MonoBehaviour
                 }
             }
 
-            if (!(Dist <= 13))
+            if (Dist > 13)
             {
                 if (!SPlaying)
                 {
@@ -475,12 +475,12 @@ public class Oni : MonoBehaviour
     public virtual void SubHealth(float Amo)
     {
         Health -= Amo;
-        if (!(Health >= 0)) Health = 0;
+        if (Health < 0) Health = 0;
     }
 
     public virtual void CheckHealth()
     {
-        if (!(Health >= 1) && gameObject && !Died)
+        if (Health < 1 && gameObject && !Died)
         {
             Died = true;
             Instantiate(Coin,

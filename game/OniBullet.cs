@@ -18,13 +18,8 @@ public class OniBullet : MonoBehaviour
     {
         GetComponent<Rigidbody>().position = GetComponent<Rigidbody>().position + Vector3.left * 10 * Time.deltaTime;
         tag = "Oni";
-        if (!(transform.position.x > 140))
-            if (transform.position.x >= -140)
-            {
-                return;
-            }
-
-        Destroy(gameObject, 0);
+        if (transform.position.x > 140 || transform.position.x < -140)
+            Destroy(gameObject, 0);
     }
 
     public virtual IEnumerator Die()

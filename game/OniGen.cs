@@ -799,7 +799,7 @@ public class OniGen : MonoBehaviour
     
         public virtual void Reduce()
     {
-        if(! (Spacing <= 2))
+        if(Spacing > 2)
         {
             Spacing -= 0.1f;
         }
