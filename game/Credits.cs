@@ -7,7 +7,7 @@ using UnityEngine;
 public class Credits : MonoBehaviour
 {
 	public AudioClip Ting;
-	private GameObject da;
+	private GameObject CreditsPanel;
 	private SocialPages Facebook;
 	private SocialPages Twitter;
 	private SocialPages Website;
@@ -33,7 +33,7 @@ public class Credits : MonoBehaviour
 	public IEnumerator Open()
 	{
 		StartCoroutine(FadeIn(1));
-		da.transform.position = new Vector3(0, 6, 0);
+		CreditsPanel.transform.position = new Vector3(0, 6, 0);
 		Facebook.enabled = false;
 		Twitter.enabled = false;
 		Website.enabled = false;
@@ -41,7 +41,7 @@ public class Credits : MonoBehaviour
 		yield return new WaitForSeconds(5);
 		StartCoroutine(FadeOut(1));
 		yield return new WaitForSeconds(1);
-		da.transform.position = new Vector3(0, 6, -37);
+		CreditsPanel.transform.position = new Vector3(0, 6, -37);
 		Facebook.enabled = true;
 		Twitter.enabled = true;
 		Website.enabled = true;
@@ -74,7 +74,7 @@ public class Credits : MonoBehaviour
 
 	public void Main()
 	{
-		da = GameObject.Find("Credits");
+		CreditsPanel = GameObject.Find("Credits");
 		Facebook = GameObject.Find("Facebook").GetComponent<SocialPages>();
 		Twitter = GameObject.Find("Twitter").GetComponent<SocialPages>();
 		Website = GameObject.Find("Website").GetComponent<SocialPages>();

@@ -38,7 +38,7 @@ private TextMesh LVL5;
 private TextMesh LVL6;
 private TextMesh LVL7;
 private TextMesh LVL8;
-private TextMesh Pago;
+private TextMesh CoolDownLVL;
 private TextMesh Ston;
 private TextMesh Mine;
 private TextMesh Coin;
@@ -830,15 +830,15 @@ public void Levels(){
 	LVL7.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Level") +" " + PlayerPrefs.GetInt("Unit7Level")+"/20";
 	LVL8.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Level") +" " + PlayerPrefs.GetInt("Unit8Level")+"/20";
 	
-	Pago.text = "";
+	CoolDownLVL.text = "";
 	if (PlayerPrefs.GetInt("StoneLevel")==0)
 		Ston.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Upgrades.Locked");
 	if (PlayerPrefs.GetInt("StoneLevel")==1)
 		Ston.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Upgrades.Unlocked");
 	if (PlayerPrefs.GetInt("Unit8Level")<20)
-		Pago.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Upgrades.Locked");
+		CoolDownLVL.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Upgrades.Locked");
 	if (PlayerPrefs.GetInt("Unit8Level")>=20)
-		Pago.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Level") +" " + PlayerPrefs.GetInt("CoolDownLevel")+"/5";
+		CoolDownLVL.text = UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Level") +" " + PlayerPrefs.GetInt("CoolDownLevel")+"/5";
 	Mine.text=UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Level") +" " + PlayerPrefs.GetInt("MinerLevel")+"/75";
 	Coin.text=UpgradesLanguage.thisLanguageManager.GetTextValue("Game.Level") +" " + PlayerPrefs.GetInt("CoinsLevel")+"/75";
 }
@@ -908,7 +908,7 @@ public void Main(){
 	LVL6 = GameObject.Find("Ninja6LVL").GetComponent<TextMesh>();
 	LVL7 = GameObject.Find("Ninja7LVL").GetComponent<TextMesh>();
 	LVL8 = GameObject.Find("Ninja8LVL").GetComponent<TextMesh>();
-	Pago = GameObject.Find("HPLVL").GetComponent<TextMesh>();
+	CoolDownLVL = GameObject.Find("HPLVL").GetComponent<TextMesh>();
 	Ston = GameObject.Find("StoneLVL").GetComponent<TextMesh>();
 	Mine = GameObject.Find("MinerLVL").GetComponent<TextMesh>();
 	Coin = GameObject.Find("CoinsLVL").GetComponent<TextMesh>();
