@@ -1140,8 +1140,7 @@ public class UpgradesBut : MonoBehaviour {
 	/// above it. MesTex must be a string because of the cast at the end.
 	/// </summary>
 	public virtual void  ClearScreen (object MesTex){
-		GameObject[] Boards;
-		Boards = GameObject.FindGameObjectsWithTag ("Board");
+		GameObject[] Boards = GameObject.FindGameObjectsWithTag ("Board");
 		for (int b = 0; b < Boards.Length; b++) {
 			Destroy (Boards [b]);
 		}
@@ -1149,7 +1148,7 @@ public class UpgradesBut : MonoBehaviour {
 		Box = (GameObject)Instantiate (Resources.Load ("MessageBox"), new Vector3 (0, 5, 0), Quaternion.Euler (90, 0, 0));
 		// The prefab is loaded as a TextMesh, so Instantiate returns the component and its text
 		// can be set directly.
-		Mess = Instantiate ((TextMesh)Resources.Load ("Message", typeof(TextMesh)), new Vector3 (0, 5.2f, 0), Quaternion.Euler (90, 0, 0));;  
+		Mess = Instantiate ((TextMesh)Resources.Load ("Message", typeof(TextMesh)), new Vector3 (0, 5.2f, 0), Quaternion.Euler (90, 0, 0));
 		Mess.text = (string) MesTex;
 		
 	}
